@@ -99,7 +99,7 @@ namespace IxviRo.Helpers {
             return SaleRequest;            
         }
 
-        public static TransactionResponce CreateTransactionResponce(SaleResponse SaleResponse, EftPosType Type) {
+        public static TransactionResponce CreateTransactionResponce(this SaleResponse SaleResponse, EftPosType Type) {
 
             var Responce = new TransactionResponce();
             // The session number from the reply becomes the transaction id for every terminal

@@ -1,0 +1,68 @@
+using System.Text.RegularExpressions;
+using IxviRo.EftPos;
+using Xunit;
+using static IxviRo.Tests.Bridge;
+
+namespace IxviRo.Tests
+{
+    public class ServerTests
+    {
+        [Fact]
+        public void NoTerminalConfigured_IsAnsweredThatNoneIsInstalled()
+        {
+            Assert.Equal("False|Δεν βρέθηκε εγκατεστημένο τερματικό Pos.", Send("MELLON|12.50", false));
+        }
+
+        [Fact]
+        public void UnknownKeyword_GoesToTheDefaultTerminal_ElseToTheFirst()
+        {
+            Assert.Equal("True|", Send("OTHER|12.50", false, Terminal("MELLON", EftPosType.Mellon), Terminal("EURONET", EftPosType.Euronet, Default: true)));
+            Assert.Matches(new Regex(@"^True\|\d+$"), Send("OTHER|12.50", false, Terminal("MELLON", EftPosType.Mellon), Terminal("EURONET", EftPosType.Euronet)));
+        }
+
+        [Fact]
+        public void MellonSale_IsAnsweredWithItsSessionNumber()
+        {
+            Assert.Matches(new Regex(@"^True\|\d+$"), Send("MELLON|12.50", false, Terminal("MELLON", EftPosType.Mellon, 8701)));
+        }
+
+        [Fact]
+        public void EuronetSale_IsApproved()
+        {
+            Assert.Equal("True|", Send("EURONET|12.50", false, Terminal("EURONET", EftPosType.Euronet)));
+        }
+
+        [Fact]
+        public void CardlinkSale_IsAnsweredWithTheTerminalsSessionNumber()
+        {
+            int port = FreePort();
+            using (new StandIn("CardlinkTerminal.exe", port.ToString()))
+                Assert.Equal("True|000001", Send("CARDLINK|12.50", false, Terminal("CARDLINK", EftPosType.Cardlink, port)));
+        }
+
+        [Fact]
+        public void CardlinkSale_WithTheTerminalDown_IsAnsweredConnectionFailed()
+        {
+            Assert.Equal("False|Eft Pos connection failed", Send("CARDLINK|12.50", false, Terminal("CARDLINK", EftPosType.Cardlink, FreePort())));
+        }
+    }
+
+    /// <summary>
+    /// The EDPS service's address is fixed by App.config, so these run one after the other.
+    /// </summary>
+    public class EDPSTests
+    {
+        [Fact]
+        public void EDPSSale_IsAnsweredWithTheServicesReceiptNumber()
+        {
+            using (new StandIn("EDPSTerminalService.exe"))
+                Assert.Equal("True|000001", Send("EDPS|12.50", false, Terminal("EDPS", EftPosType.EDPS)));
+        }
+
+        [Fact]
+        public void EDPSSale_WithTheServiceDown_IsAnsweredWithAnError()
+        {
+            Assert.Equal("False|Unknown Error Code", Send("EDPS|12.50", false, Terminal("EDPS", EftPosType.EDPS)));
+        }
+    }
+}
