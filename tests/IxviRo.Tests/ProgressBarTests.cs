@@ -35,12 +35,14 @@ namespace IxviRo.Tests
         [Fact]
         public void CancelButton_AppearsAfterTheDelay_AndClosesTheWindow()
         {
-            var form = new frmProgressBar(1);
+            var form = new frmProgressBar(2);
+            var opened = new ManualResetEventSlim();
+            form.Shown += (sender, e) => opened.Set();
             var shown = Task.Factory.StartNew(() => form.ShowDialog());
             var cancel = form.Controls.OfType<Button>().Single();
-            Thread.Sleep(500);
+            Assert.True(opened.Wait(10000));
             Assert.False((bool)form.Invoke(new System.Func<bool>(() => cancel.Visible)));
-            Thread.Sleep(1500);
+            Thread.Sleep(3000);
             Assert.True((bool)form.Invoke(new System.Func<bool>(() => cancel.Visible)));
 
             form.Invoke(new MethodInvoker(cancel.PerformClick));
