@@ -39,7 +39,15 @@ namespace IxviRo.EftPos
 
         public override bool CheckHealth(string Message)
         {
-            return Call(client => client.TestCommunication());
+            try
+            {
+                return Call(client => client.TestCommunication());
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+                return false;
+            }
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System.Text.RegularExpressions;
 using IxviRo.EftPos;
+using IxviRo.Helpers;
 using Xunit;
 using static IxviRo.Tests.Bridge;
 
@@ -41,6 +42,18 @@ namespace IxviRo.Tests
         }
 
         [Fact]
+        public void CardlinkRefund_IsAnsweredWithTheTerminalsSessionNumber()
+        {
+            int port = FreePort();
+            using (new StandIn("CardlinkTerminal.exe", port.ToString()))
+            {
+                var device = EftPosFactory.CreateEftPosDevice("127.0.0.1", port, EftPosType.Cardlink, LogLevel.Info);
+                var response = device.Refund(new SaleRequest() { amount = "3.40" });
+                Assert.Equal("True|000001", response.CreateTransactionResponce(EftPosType.Cardlink).Serialize());
+            }
+        }
+
+        [Fact]
         public void CardlinkSale_WithTheTerminalDown_IsAnsweredConnectionFailed()
         {
             Assert.Equal("False|Eft Pos connection failed", Send("CARDLINK|12.50", false, Terminal("CARDLINK", EftPosType.Cardlink, FreePort())));
@@ -57,6 +70,15 @@ namespace IxviRo.Tests
         {
             using (new StandIn("EDPSTerminalService.exe"))
                 Assert.Equal("True|000001", Send("EDPS|12.50", false, Terminal("EDPS", EftPosType.EDPS)));
+        }
+
+        [Fact]
+        public void HealthCheck_IsTrueForAReachableTerminal_AndFalseForAnUnreachableOne()
+        {
+            int port = FreePort();
+            using (new StandIn("CardlinkTerminal.exe", port.ToString()))
+                Assert.True(EftPosFactory.CreateEftPosDevice("127.0.0.1", port, EftPosType.Cardlink, LogLevel.Info).CheckHealth("ping"));
+            Assert.False(EftPosFactory.CreateEftPosDevice("", 0, EftPosType.EDPS, LogLevel.Info).CheckHealth("ping"));
         }
 
         [Fact]
