@@ -17,14 +17,7 @@ namespace IxviRo.EftPos
         /// </summary>
         public override void Initialize()
         {
-            try
-            {
-                Call(client => client.Initialize());
-            }
-            catch (Exception ex)
-            {
-                Logger.Error(ex);
-            }
+            TryCall(client => client.Initialize(), out _);
         }
 
         public override SaleResponse Sale(SaleRequest Request)
@@ -39,15 +32,7 @@ namespace IxviRo.EftPos
 
         public override bool CheckHealth(string Message)
         {
-            try
-            {
-                return Call(client => client.TestCommunication());
-            }
-            catch (Exception ex)
-            {
-                Logger.Error(ex);
-                return false;
-            }
+            return TryCall(client => client.TestCommunication(), out bool healthy) && healthy;
         }
 
         /// <summary>
@@ -57,21 +42,15 @@ namespace IxviRo.EftPos
         private SaleResponse Transaction(SaleRequest Request, TransactionType Type)
         {
             SaleResponse Response = new SaleResponse() { amount = Request.amount, amountFinal = Request.amount };
-            TransactionData data;
-            try
+            if (!TryCall(client => client.DoTransaction(new FinancialRequest()
             {
-                data = Call(client => client.DoTransaction(new FinancialRequest()
-                {
-                    TransactionType = Type,
-                    Amount = Convert.ToInt64(Request.amount),
-                    ReceiptNumber = Request.EcrReceiptNo,
-                    ECRReferenceNumber = Request.sessionNo,
-                    Cashier = Request.operNo
-                }));
-            }
-            catch (Exception ex)
+                TransactionType = Type,
+                Amount = Convert.ToInt64(Request.amount),
+                ReceiptNumber = Request.EcrReceiptNo,
+                ECRReferenceNumber = Request.sessionNo,
+                Cashier = Request.operNo
+            }), out TransactionData data))
             {
-                Logger.Error(ex);
                 Response.status = "10"; //Eft Pos connection failed
                 return Response;
             }
@@ -91,19 +70,26 @@ namespace IxviRo.EftPos
             return Response;
         }
 
-        private static T Call<T>(Func<TerminalOperationsClient, T> Operation)
+        /// <summary>
+        /// Makes one call on a new client. If the call fails, the error is logged, the client
+        /// aborted and false returned.
+        /// </summary>
+        private static bool TryCall<T>(Func<TerminalOperationsClient, T> Operation, out T Result)
         {
-            var client = new TerminalOperationsClient();
+            TerminalOperationsClient client = null;
             try
             {
-                T result = Operation(client);
+                client = new TerminalOperationsClient();
+                Result = Operation(client);
                 client.Close();
-                return result;
+                return true;
             }
-            catch
+            catch (Exception ex)
             {
-                client.Abort();
-                throw;
+                client?.Abort();
+                Logger.Error(ex);
+                Result = default(T);
+                return false;
             }
         }
     }
