@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Text.RegularExpressions;
 using IxviRo.EftPos;
 using IxviRo.Helpers;
@@ -78,7 +80,10 @@ namespace IxviRo.Tests
             int port = FreePort();
             using (new StandIn("CardlinkTerminal.exe", port.ToString()))
                 Assert.True(EftPosFactory.CreateEftPosDevice("127.0.0.1", port, EftPosType.Cardlink, LogLevel.Info).CheckHealth("ping"));
+            string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IxviRo.log");
+            string before = File.Exists(log) ? File.ReadAllText(log) : string.Empty;
             Assert.False(EftPosFactory.CreateEftPosDevice("", 0, EftPosType.EDPS, LogLevel.Info).CheckHealth("ping"));
+            Assert.Contains("EndpointNotFoundException", File.ReadAllText(log).Substring(before.Length));
         }
 
         [Fact]
