@@ -146,6 +146,7 @@ namespace IxviRo.EftPos
                             case "01": return "PLEASE CALL BANK (for voice referral)";
                             case "02": return "PLEASE CALL BANK (for voice referral)";
                             case "03": return "DO NOT HONOR (Problem with the TID/MID of the bank - Call Euronet)";
+                            case "10": return "Eft Pos connection failed";
                             case "80": return "INVALID TRANSACTION (Batch number does not match - Call Euronet)";
                             case "89": return "DO NOT HONOR (Locked / Non-activated MID/TID - Call Euronet)";
                             case "95": return "DO NOT HONOR (Batch not balanced - Call Euronet)";

@@ -154,7 +154,7 @@ namespace IxviRo.Helpers {
 
                     } else {
                         Responce.Success = false;
-                        Responce.ErrorMessage = EftPosExtentionMethods.GetResponseMessage(SaleResponse.procCode, Type);
+                        Responce.ErrorMessage = EftPosExtentionMethods.GetResponseMessage(SaleResponse.status, Type);
                     }
 
                     break;

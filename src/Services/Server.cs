@@ -15,7 +15,6 @@ namespace IxviRo.Services
     {
         private Socket _sockerServer;
         private Settings _settings;
-        private byte[] _buffer = new byte[1024];
         public Server(Settings Settings)
         {
             _settings = Settings;
@@ -34,23 +33,27 @@ namespace IxviRo.Services
                 System.Threading.Thread.Sleep(100);
                 Socket socket = _sockerServer.EndAccept(AR);
                 Logger.Info("Client connected: " + socket.RemoteEndPoint.ToString());
-                socket.BeginReceive(_buffer, 0, _buffer.Length, SocketFlags.None, ReceiveCallback, socket);
-                _sockerServer.BeginAccept(AcceptCallback, null);
+                byte[] buffer = new byte[1024];
+                socket.BeginReceive(buffer, 0, buffer.Length, SocketFlags.None, Result => ReceiveCallback(Result, buffer), socket);
             }
             catch (Exception ex)
             {
                 Logger.Error(ex);
             }
+            finally
+            {
+                _sockerServer.BeginAccept(AcceptCallback, null);
+            }
         }
 
-        private void ReceiveCallback(IAsyncResult AR)
+        private void ReceiveCallback(IAsyncResult AR, byte[] Buffer)
         {
             try
             {
                 Socket socket = (Socket)AR.AsyncState;
                 int received = socket.EndReceive(AR);
                 byte[] dataBuf = new byte[received];
-                Array.Copy(_buffer, dataBuf, received);
+                Array.Copy(Buffer, dataBuf, received);
                 var message = Encoding.Default.GetString(dataBuf);
                 Logger.Info("Received message: " + message);
                 try
@@ -65,6 +68,10 @@ namespace IxviRo.Services
             catch (Exception ex)
             {
                 Logger.Error(ex);
+            }
+            finally
+            {
+                ((Socket)AR.AsyncState).Close();
             }
         }
 
@@ -86,12 +93,13 @@ namespace IxviRo.Services
                 decimal amount = 0;
                 try
                 {
-                    Logger.Info(decimal.TryParse(data[1], out amount).ToString());
+                    amount = data[1].ToDecimalWithDot();
                 }
                 catch(Exception x)
                 {
                     Logger.Info(amount.ToString());
                     Logger.Error(x);
+                    throw;
                 }
                 Logger.Info(amount.ToString());
 
@@ -153,7 +161,9 @@ namespace IxviRo.Services
             catch (Exception ex)
             {
                 Logger.Error(ex);
-
+                frmProgress?.ThreadSafeClose();
+                Socket.Send(Encoding.Default.GetBytes(new TransactionResponce() { Success = false, ErrorMessage = ex.Message }.Serialize()));
+                return;
             }
             frmProgress?.ThreadSafeClose();
 

@@ -18,6 +18,14 @@ namespace IxviRo.Tests
     {
         public static string Send(string Message, bool ShowProgressBar, params EftPosSettings[] Terminals)
         {
+            return SendTo(Start(ShowProgressBar, Terminals), Message);
+        }
+
+        /// <summary>
+        /// Starts a Server and returns its port.
+        /// </summary>
+        public static int Start(bool ShowProgressBar, params EftPosSettings[] Terminals)
+        {
             var settings = new Settings()
             {
                 ServerPort = FreePort(),
@@ -26,14 +34,26 @@ namespace IxviRo.Tests
                 EftPosSettings = new List<EftPosSettings>(Terminals)
             };
             new Server(settings);
-            using (var client = new TcpClient("127.0.0.1", settings.ServerPort) { ReceiveTimeout = 60000 })
+            return settings.ServerPort;
+        }
+
+        public static string SendTo(int Port, string Message)
+        {
+            using (var client = new TcpClient("127.0.0.1", Port) { ReceiveTimeout = 60000 })
             {
                 var bytes = Encoding.Default.GetBytes(Message);
                 client.GetStream().Write(bytes, 0, bytes.Length);
-                var buffer = new byte[1024];
-                int received = client.GetStream().Read(buffer, 0, buffer.Length);
-                return Encoding.Default.GetString(buffer, 0, received);
+                return Answer(client);
             }
+        }
+
+        /// <summary>
+        /// The answer ends when the server closes the connection.
+        /// </summary>
+        public static string Answer(TcpClient Client)
+        {
+            using (var reader = new StreamReader(Client.GetStream(), Encoding.Default))
+                return reader.ReadToEnd();
         }
 
         public static EftPosSettings Terminal(string Keyword, EftPosType Type, int Port = 0, bool Default = false)
@@ -64,6 +84,14 @@ namespace IxviRo.Tests
             _process = Process.Start(new ProcessStartInfo("mono", "\"" + path + "\" " + Arguments) { UseShellExecute = false, RedirectStandardOutput = true });
             // The first line says that it listens.
             _process.StandardOutput.ReadLine();
+        }
+
+        /// <summary>
+        /// The next line that it prints, one for each request.
+        /// </summary>
+        public string ReadLine()
+        {
+            return _process.StandardOutput.ReadLine();
         }
 
         public void Dispose()

@@ -1,6 +1,11 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading;
 using IxviRo.EftPos;
 using IxviRo.Helpers;
 using Xunit;
@@ -14,6 +19,37 @@ namespace IxviRo.Tests
         public void NoTerminalConfigured_IsAnsweredThatNoneIsInstalled()
         {
             Assert.Equal("False|Δεν βρέθηκε εγκατεστημένο τερματικό Pos.", Send("MELLON|12.50", false));
+        }
+
+        [Fact]
+        public void MessageWithoutAnAmount_IsAnsweredWithAnError()
+        {
+            Assert.StartsWith("False|", Send("MELLON", false, Terminal("MELLON", EftPosType.Mellon)));
+        }
+
+        [Fact]
+        public void ClientsSendingTogether_EachGetTheAnswerToTheirOwnMessage()
+        {
+            int port = Start(false, Terminal("EURONET", EftPosType.Euronet), Terminal("CARDLINK", EftPosType.Cardlink, FreePort()));
+            var clients = Enumerable.Range(0, 20).Select(i => new TcpClient("127.0.0.1", port) { ReceiveTimeout = 60000 }).ToList();
+            // The server waits 100 ms before it takes each connection, so by now all are waiting for data.
+            Thread.Sleep(4000);
+            for (int i = 0; i < clients.Count; i++)
+            {
+                var bytes = Encoding.Default.GetBytes(i % 2 == 0 ? "EURONET|12.50" : "CARDLINK|12.50");
+                clients[i].GetStream().Write(bytes, 0, bytes.Length);
+            }
+            for (int i = 0; i < clients.Count; i++)
+                using (clients[i])
+                    Assert.Equal(i % 2 == 0 ? "True|" : "False|Eft Pos connection failed", Answer(clients[i]));
+        }
+
+        [Fact]
+        public void ClientThatHangsUpBeforeItIsTaken_LeavesTheServerAnswering()
+        {
+            int port = Start(false, Terminal("EURONET", EftPosType.Euronet));
+            new TcpClient("127.0.0.1", port) { LingerState = new LingerOption(true, 0) }.Close();
+            Assert.Equal("True|", SendTo(port, "EURONET|12.50"));
         }
 
         [Fact]
@@ -36,11 +72,24 @@ namespace IxviRo.Tests
         }
 
         [Fact]
-        public void CardlinkSale_IsAnsweredWithTheTerminalsSessionNumber()
+        public void CardlinkSale_IsAnsweredWithTheTerminalsSessionNumber_AndTheAmountIsReadWithADotOnAnyMachine()
         {
             int port = FreePort();
-            using (new StandIn("CardlinkTerminal.exe", port.ToString()))
-                Assert.Equal("True|000001", Send("CARDLINK|12.50", false, Terminal("CARDLINK", EftPosType.Cardlink, port)));
+            var culture = CultureInfo.DefaultThreadCurrentCulture;
+            // A machine whose decimal separator is a comma.
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("el-GR");
+            try
+            {
+                using (var terminal = new StandIn("CardlinkTerminal.exe", port.ToString()))
+                {
+                    Assert.Equal("True|000001", Send("CARDLINK|12.50", false, Terminal("CARDLINK", EftPosType.Cardlink, port)));
+                    Assert.Equal("Cardlink stand-in received SALE|12.50", terminal.ReadLine());
+                }
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = culture;
+            }
         }
 
         [Fact]
