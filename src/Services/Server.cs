@@ -13,15 +13,15 @@ namespace IxviRo.Services
 {
     public class Server
     {
-        private Socket _sockerServer;
+        private Socket _serverSocket;
         private Settings _settings;
         public Server(Settings Settings)
         {
             _settings = Settings;
-            _sockerServer = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-            _sockerServer.Bind(new IPEndPoint(IPAddress.Any, _settings.ServerPort));
-            _sockerServer.Listen(50);
-            _sockerServer.BeginAccept(AcceptCallback, null);
+            _serverSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            _serverSocket.Bind(new IPEndPoint(IPAddress.Any, _settings.ServerPort));
+            _serverSocket.Listen(50);
+            _serverSocket.BeginAccept(AcceptCallback, null);
         }
 
 
@@ -31,7 +31,7 @@ namespace IxviRo.Services
             try
             {
                 System.Threading.Thread.Sleep(100);
-                Socket socket = _sockerServer.EndAccept(AR);
+                Socket socket = _serverSocket.EndAccept(AR);
                 Logger.Info("Client connected: " + socket.RemoteEndPoint.ToString());
                 byte[] buffer = new byte[1024];
                 socket.BeginReceive(buffer, 0, buffer.Length, SocketFlags.None, Result => ReceiveCallback(Result, buffer), socket);
@@ -42,7 +42,7 @@ namespace IxviRo.Services
             }
             finally
             {
-                _sockerServer.BeginAccept(AcceptCallback, null);
+                _serverSocket.BeginAccept(AcceptCallback, null);
             }
         }
 
@@ -122,9 +122,9 @@ namespace IxviRo.Services
                 if (posSettings == null)
                 {
                     Logger.Info("Δεν βρέθηκε εγκατεστημένο τερματικό Pos");
-                    var errorResaponse = new TransactionResponce() { Success = false, ErrorMessage = "Δεν βρέθηκε εγκατεστημένο τερματικό Pos."};
+                    var errorResponse = new TransactionResponce() { Success = false, ErrorMessage = "Δεν βρέθηκε εγκατεστημένο τερματικό Pos."};
                     frmProgress?.ThreadSafeClose();
-                    Socket.Send(Encoding.Default.GetBytes(errorResaponse.Serialize()));
+                    Socket.Send(Encoding.Default.GetBytes(errorResponse.Serialize()));
                     return;
                 }
 
