@@ -60,39 +60,39 @@ namespace IxviRo.Helpers {
                     SaleRequest.sessionNo = "000000";
                     // "N" uses the culture's default decimal digits. Removing the separators turns
                     // 12.50 into 1250.
-                    var transaction = TransactionRequest.Amount.ToString("N");
-                    var text = string.Empty;
+                    var edpsAmount = TransactionRequest.Amount.ToString("N");
+                    var edpsMinorUnits = string.Empty;
 
-                    if(transaction.Contains(','))
-                        text = transaction.Replace(",", "").Replace(".", "");
-                    else if (transaction.Contains('.'))
-                        text = transaction.Replace(".", "").Replace(",", "");
+                    if(edpsAmount.Contains(','))
+                        edpsMinorUnits = edpsAmount.Replace(",", "").Replace(".", "");
+                    else if (edpsAmount.Contains('.'))
+                        edpsMinorUnits = edpsAmount.Replace(".", "").Replace(",", "");
                     else
-                        text = transaction + "00";
+                        edpsMinorUnits = edpsAmount + "00";
 
-                    SaleRequest.amount = text;
+                    SaleRequest.amount = edpsMinorUnits;
                     break;
 
                 case EftPosType.Euronet:
                     SaleRequest.sessionNo = "000000";
-                    var transaction1 = TransactionRequest.Amount.ToString("N");
-                    var text1 = string.Empty;
+                    var euronetAmount = TransactionRequest.Amount.ToString("N");
+                    var euronetMinorUnits = string.Empty;
 
-                    if(transaction1.Contains(','))
-                        text1 = transaction1.Replace(",", "");
-                    else if(transaction1.Contains('.'))
-                        text1 = transaction1.Replace(".", "");
+                    if(euronetAmount.Contains(','))
+                        euronetMinorUnits = euronetAmount.Replace(",", "");
+                    else if(euronetAmount.Contains('.'))
+                        euronetMinorUnits = euronetAmount.Replace(".", "");
                     else
-                        text1 = transaction1 + "00";
+                        euronetMinorUnits = euronetAmount + "00";
 
                     // These second passes remove the other separator, so 1,234.50 becomes 123450.
-                    if(text1.Contains(','))
-                        text1 = text1.Replace(",", "");
+                    if(euronetMinorUnits.Contains(','))
+                        euronetMinorUnits = euronetMinorUnits.Replace(",", "");
 
-                    if(text1.Contains('.'))
-                        text1 = text1.Replace(".", "");
+                    if(euronetMinorUnits.Contains('.'))
+                        euronetMinorUnits = euronetMinorUnits.Replace(".", "");
 
-                    SaleRequest.amount = text1;
+                    SaleRequest.amount = euronetMinorUnits;
                     break;
             }
 
