@@ -32,7 +32,6 @@ namespace IxviRo.EftPos
         public override SaleResponse Sale(SaleRequest Request)
         {
              RequestClass Eftinfo = new RequestClass();         
-            string orginalAmmount = Request.amount;
             // Convert.ToInt32 throws if the amount is not an integer string, for example "12.50".
             // It is padded to 12 digits, so 1250 becomes "000000001250".
             Eftinfo.SetOriginalTransactionAmount(Convert.ToInt32(Request.amount).ToString("000000000000"));
@@ -48,7 +47,7 @@ namespace IxviRo.EftPos
 
             Eftinfo.SetComPort("COM1");
             Eftinfo.SetBaudRate(19200);
-            Eftinfo.SetPort(Convert.ToInt32("0000"));
+            Eftinfo.SetPort(0);
             Eftinfo.SetTimerA(5);
             Eftinfo.SetTimerC(70);
 

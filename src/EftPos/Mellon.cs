@@ -96,7 +96,7 @@ namespace IxviRo.EftPos
             IntPtr intPtrRequest = Request.ToIntPtr();
             IntPtr intPtrResponse = Response.ToIntPtr();
 
-            bool Result = echo(intPtrRequest, intPtrResponse);
+            echo(intPtrRequest, intPtrResponse);
             // The echo call's return value is not checked; only the text comparison decides the
             // result.
             Response = intPtrResponse.ToEchoResponse(false);
