@@ -151,8 +151,8 @@ namespace IxviRo.EftPos
                             case "89": return "DO NOT HONOR (Locked / Non-activated MID/TID - Call Euronet)";
                             case "95": return "DO NOT HONOR (Batch not balanced - Call Euronet)";
                             case "A1": return "THE CARD IS NOT ALPHA BONUS ELIGIBLE";
-                            // These keys are written exactly as they are in the source, so the
-                            // terminal must send these same characters for them to match.
+                            // These two keys begin with a Greek capital Iota, not a Latin I, so
+                            // they match only a code that the terminal sends with that letter.
                             case "Ι1": return "INSTALLMENTS NOT SUPPORTED";
                             case "Ι2": return "INSTALLMENT AMOUNT BELOW MIN. ALLOWED";
                             case "N7": return "INVALID TRANSACTION (Problem in CVV2)";

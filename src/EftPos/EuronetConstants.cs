@@ -3,8 +3,8 @@ namespace IxviRo.EftPos
     internal static class EuronetTransactionType
     {
         /// <summary>
-        /// The terminal reads these single-character codes as given. REFUND_OFFLINE's value is
-        /// written exactly as it appears and must match the character the terminal expects.
+        /// The terminal reads these single-character codes as given. REFUND_OFFLINE's value is a
+        /// Greek capital Alpha, not a Latin A, and must match the character the terminal expects.
         /// </summary>
         internal const string BATCH_CLOSE = "0";
         internal const string SALE_OnlineOfflineInstallments = "1";
